@@ -1,0 +1,203 @@
+using System;
+
+using ATL=System.Runtime.InteropServices;
+
+namespace Autodesk
+{
+    namespace Aec
+    {
+        namespace ApplicationServices
+        {
+            namespace Utility
+            {
+
+                // define the wrapper class to support managed interfaces
+                [Autodesk.AutoCAD.Runtime.Wrapper("AecKeywordInfo")]
+                public class KeywordInfo : Autodesk.AutoCAD.Runtime.DisposableWrapper
+                {
+                    /// <summary>
+                    /// Native keyword data is read fresh on every get; nothing is cached on the
+                    /// managed side.
+                    /// </summary>
+                    [System.ComponentModel.Category("Miscellaneous")]
+                    public string LocalKeyword
+                    {
+                        get
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                NativeCharBuffer* local = (NativeCharBuffer*)NativeMethods.AecKeywordInfo_LocalKeyword_get(This);
+                                char* local1 = CharSetUtils.UnmanagedToCharArray(local);
+
+                                // The string constructor reads up to the first null char, so the
+                                // native buffer must be null-terminated.
+                                return new string(local1);
+                            }
+                        }
+                    }
+
+
+                    [System.ComponentModel.Category("Miscellaneous")]
+                    public string GlobalKeyword
+                    {
+                        get
+                        {
+                        unsafe
+                        {
+                            AecKeywordInfo* This = GetImpObj();
+                            NativeCharBuffer* global = (NativeCharBuffer*)NativeMethods.AecKeywordInfo_GlobalKeyword_get(This);
+                            char* global1 = CharSetUtils.UnmanagedToCharArray(global);
+
+                            return new string(global1);
+                        }
+                        }
+                    }
+
+
+                    [System.ComponentModel.Category("Miscellaneous")]
+                    public string OptionString
+                    {
+                        get
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                NativeCharBuffer* option = (NativeCharBuffer*)NativeMethods.AecKeywordInfo_OptionString_get(This);
+                                char* option1 = CharSetUtils.UnmanagedToCharArray(option);
+
+                                return new string(option1);
+                            }
+                        }
+                    }
+
+
+                    /// <summary>
+                    /// Native code stores the flag as an int: true is sent as 1, and any nonzero
+                    /// value reads back as true.
+                    /// </summary>
+                    [System.ComponentModel.Category("Miscellaneous")]
+                    public Boolean IsVisible
+                    {
+                        [param:ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        set
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                NativeMethods.AecKeywordInfo_IsVisible_set(This, value ? 1 : 0);
+                            }
+                        }
+
+                        [return:ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        get
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                int value = NativeMethods.AecKeywordInfo_IsVisible_get(This);
+                                
+                                Boolean managedValue = (value != 0);
+
+                                return managedValue;
+                            }
+                        }
+                    }
+
+
+                    [System.ComponentModel.Category("Miscellaneous")]
+                    public Boolean IsEnabled
+                    {
+                        [param: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        set
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                NativeMethods.AecKeywordInfo_IsEnabled_set(This, value ? 1 : 0);
+                            }
+                        }
+
+                        [return: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        get
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                int value = NativeMethods.AecKeywordInfo_IsEnabled_get(This);
+
+                                Boolean managedValue = (value != 0);
+
+                                return managedValue;
+                            }
+                        }
+                    }
+                        
+
+                    [System.ComponentModel.Category("Miscellaneous")]
+                    public Boolean IsDefault
+                    {
+                        [param: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        set
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                NativeMethods.AecKeywordInfo_IsDefault_set(This, value ? 1 : 0);
+                            }
+                        }
+
+                        [return: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        get
+                        {
+                            unsafe
+                            {
+                                AecKeywordInfo* This = GetImpObj();
+                                int value = NativeMethods.AecKeywordInfo_IsDefault_get(This);
+
+                                Boolean managedValue = (value != 0);
+
+                                return managedValue;
+                            }
+                        }
+                    }
+
+
+
+                    /// <summary>
+                    /// Casts the raw handle held by DisposableWrapper; this is only valid while
+                    /// that handle is live.
+                    /// </summary>
+                    internal unsafe AecKeywordInfo* GetImpObj()
+                    {
+                        AecKeywordInfo* p = (AecKeywordInfo *)this.UnmanagedObject.ToPointer();
+                        return p;
+                    }
+
+
+                    /// <summary>
+                    /// Instances made with autoDelete false, as GetAt makes them, only borrow the
+                    /// native entry owned by the array.
+                    /// </summary>
+                    internal static KeywordInfo Create(IntPtr unmanagedPointer, [ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean autoDelete)
+                    {
+                        return new KeywordInfo(unmanagedPointer, autoDelete);
+                    }
+
+                    public KeywordInfo(IntPtr unmanagedPointer, [ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean autoDelete)
+                        : base(unmanagedPointer, autoDelete)
+                    {
+                    }
+
+                    /// <summary>
+                    /// Intentionally empty: a keyword entry is owned by its native array, so
+                    /// disposing this wrapper must never free it.
+                    /// </summary>
+                    protected override void DeleteUnmanagedObject()
+                    {
+                    }
+                }
+            }
+        }
+    }
+}
