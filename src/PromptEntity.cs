@@ -1,6 +1,5 @@
 using System;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.GraphicsInterface;
 using Autodesk.AutoCAD.Runtime;
 using System.Runtime.InteropServices;
 
