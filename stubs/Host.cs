@@ -48,7 +48,6 @@ namespace HostStandIn
 		[DllImport(Library, EntryPoint = "HostAliveCount")]
 		public static extern int AliveCount();
 
-
 		[DllImport(Library, EntryPoint = "HostPutText")]
 		public static extern void PutText(IntPtr record, string name, [MarshalAs(UnmanagedType.LPWStr)] string text);
 
