@@ -66,7 +66,7 @@ public class UtilityTests
 		Assert.Throws<ArgumentOutOfRangeException>(() => keywords.CopyTo(new object[2], -1));
 		Assert.Throws<ArgumentOutOfRangeException>(() => keywords.CopyTo(new object[2], 2));
 		Assert.Throws<ArgumentOutOfRangeException>(() => keywords.CopyTo(new object[2], 1));
-		Assert.Throws<ArgumentOutOfRangeException>(() => ((ICollection)Keywords(false)).CopyTo(new object[0], 0));
+		((ICollection)Keywords(false)).CopyTo(new object[0], 0);
 	}
 
 	[Fact]

@@ -127,9 +127,7 @@ namespace Autodesk
 								throw (new System.ArgumentOutOfRangeException("index"));
 						}
 
-						// This also rejects an empty collection copied at index equal to Length,
-						// which the standard contract allows.
-						if (index >= array.Length) {
+						if (index > array.Length) {
 								throw(new System.ArgumentOutOfRangeException("index"));
 						}
 						if ((Count + index) > array.Length)
