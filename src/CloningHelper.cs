@@ -1,4 +1,4 @@
-using ATL = Autodesk.AutoCAD.Runtime;
+using AcRx = Autodesk.AutoCAD.Runtime;
 using AcDb = Autodesk.AutoCAD.DatabaseServices;
 using System;
 using System.Runtime.InteropServices;
@@ -37,7 +37,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 		public unsafe void Clone(AcDb.Database sourceDb,
             								       AcDb.Database destinationDb,
             								       AcDb.ObjectIdCollection cloneIdSet,
-            								       ATL.RXClass rxClass,
+            								       AcRx.RXClass rxClass,
             								       [MarshalAs(UnmanagedType.U1)] bool doIsATest)
 		{
 			AecCloningHelper* impObj = this.GetImpObj();
@@ -74,7 +74,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 			{
 				cloneIdSet2 = (AcDbObjectIdCollection*)null;
 			}
-			ATL.RXClass rXClass = rxClass;
+			AcRx.RXClass rXClass = rxClass;
 			AcRxClass* rxClass2;
 			if (rXClass != null)
 			{
@@ -87,7 +87,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 			}
 			// The native call reads the four pointers directly, so the managed wrappers must stay
 			// alive and undisposed until it returns.
-			ATL.Interop.Check(NativeMethods.AecCloningHelper_Clone(impObj, sourceDb2, destinationDb2, cloneIdSet2, rxClass2, doIsATest));
+			AcRx.Interop.Check(NativeMethods.AecCloningHelper_Clone(impObj, sourceDb2, destinationDb2, cloneIdSet2, rxClass2, doIsATest));
 		}
 
 		[System.ComponentModel.Category("CloningHelper")]

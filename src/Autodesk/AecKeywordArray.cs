@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using ATL = System.Runtime.InteropServices;
+using System.Runtime.InteropServices;
 
 namespace Autodesk
 {
@@ -62,7 +62,7 @@ namespace Autodesk
 					/// The start and end indices are passed to native code unchecked; whether
 					/// endIndex is inclusive is decided there.
 					/// </summary>
-					public void SetVisible([ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean isVisible,int startIndex,int endIndex)
+					public void SetVisible([MarshalAs(UnmanagedType.U1)] Boolean isVisible,int startIndex,int endIndex)
 					{
 						unsafe
 						{
@@ -73,7 +73,7 @@ namespace Autodesk
 					}
 
 
-					public void SetEnabled([ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean isEnabled,int startIndex,int endIndex)
+					public void SetEnabled([MarshalAs(UnmanagedType.U1)] Boolean isEnabled,int startIndex,int endIndex)
 					{
 						unsafe
 						{
@@ -101,12 +101,12 @@ namespace Autodesk
 					}
 
 
-					internal static KeywordCollection Create(IntPtr unmanagedPointer, [ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean autoDelete)
+					internal static KeywordCollection Create(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] Boolean autoDelete)
 					{
 						return new KeywordCollection(unmanagedPointer, autoDelete);
 					}
 
-					protected internal KeywordCollection(IntPtr unmanagedPointer, [ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean autoDelete)
+					protected internal KeywordCollection(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] Boolean autoDelete)
 						: base(unmanagedPointer, autoDelete)
 					{
 					}
@@ -169,7 +169,7 @@ namespace Autodesk
 
 					protected internal System.Boolean IsSynchronized
 					{
-						[return: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+						[return: MarshalAs(UnmanagedType.U1)]
 						get
 						{
 							// managed wrapper it is never synchronized (thread safe)

@@ -1,6 +1,6 @@
 using System;
 
-using ATL=System.Runtime.InteropServices;
+using System.Runtime.InteropServices;
 
 namespace Autodesk
 {
@@ -79,7 +79,7 @@ namespace Autodesk
                     [System.ComponentModel.Category("Miscellaneous")]
                     public Boolean IsVisible
                     {
-                        [param:ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        [param:MarshalAs(UnmanagedType.U1)]
                         set
                         {
                             unsafe
@@ -89,7 +89,7 @@ namespace Autodesk
                             }
                         }
 
-                        [return:ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        [return:MarshalAs(UnmanagedType.U1)]
                         get
                         {
                             unsafe
@@ -108,7 +108,7 @@ namespace Autodesk
                     [System.ComponentModel.Category("Miscellaneous")]
                     public Boolean IsEnabled
                     {
-                        [param: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        [param: MarshalAs(UnmanagedType.U1)]
                         set
                         {
                             unsafe
@@ -118,7 +118,7 @@ namespace Autodesk
                             }
                         }
 
-                        [return: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        [return: MarshalAs(UnmanagedType.U1)]
                         get
                         {
                             unsafe
@@ -137,7 +137,7 @@ namespace Autodesk
                     [System.ComponentModel.Category("Miscellaneous")]
                     public Boolean IsDefault
                     {
-                        [param: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        [param: MarshalAs(UnmanagedType.U1)]
                         set
                         {
                             unsafe
@@ -147,7 +147,7 @@ namespace Autodesk
                             }
                         }
 
-                        [return: ATL.MarshalAs(ATL.UnmanagedType.U1)]
+                        [return: MarshalAs(UnmanagedType.U1)]
                         get
                         {
                             unsafe
@@ -179,12 +179,12 @@ namespace Autodesk
                     /// Instances made with autoDelete false, as GetAt makes them, only borrow the
                     /// native entry owned by the array.
                     /// </summary>
-                    internal static KeywordInfo Create(IntPtr unmanagedPointer, [ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean autoDelete)
+                    internal static KeywordInfo Create(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] Boolean autoDelete)
                     {
                         return new KeywordInfo(unmanagedPointer, autoDelete);
                     }
 
-                    public KeywordInfo(IntPtr unmanagedPointer, [ATL.MarshalAs(ATL.UnmanagedType.U1)] Boolean autoDelete)
+                    public KeywordInfo(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] Boolean autoDelete)
                         : base(unmanagedPointer, autoDelete)
                     {
                     }
