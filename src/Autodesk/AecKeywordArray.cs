@@ -21,13 +21,9 @@ namespace Autodesk
 					{
 						get
 						{
-					unsafe
-					{
-								AecKeywordArray* This = GetImpObj();
-								System.Int32 value = NativeMethods.AecKeywordArray_Count_get(This);
-						
-						System.Int32 managedValue = value;
-								return managedValue;
+							unsafe
+							{
+								return NativeMethods.AecKeywordArray_Count_get(GetImpObj());
 							}
 						}
 					}
@@ -37,8 +33,8 @@ namespace Autodesk
 					{
 						unsafe
 						{
-							AecKeywordArray* This = GetImpObj();
-							NativeMethods.AecKeywordArray_DeleteAll(This);
+							AecKeywordArray* impObj = GetImpObj();
+							NativeMethods.AecKeywordArray_DeleteAll(impObj);
 						}
 					}
 
@@ -66,8 +62,8 @@ namespace Autodesk
 					{
 						unsafe
 						{
-							AecKeywordArray* This = GetImpObj();
-							NativeMethods.AecKeywordArray_SetVisible(This,
+							AecKeywordArray* impObj = GetImpObj();
+							NativeMethods.AecKeywordArray_SetVisible(impObj,
 								isVisible ? 1 : 0,startIndex,endIndex);
 						}
 					}
@@ -77,8 +73,8 @@ namespace Autodesk
 					{
 						unsafe
 						{
-							AecKeywordArray* This = GetImpObj();
-							NativeMethods.AecKeywordArray_SetEnabled(This,
+							AecKeywordArray* impObj = GetImpObj();
+							NativeMethods.AecKeywordArray_SetEnabled(impObj,
 								isEnabled ? 1 : 0,startIndex,endIndex);
 						}
 					}
@@ -88,16 +84,15 @@ namespace Autodesk
 					{
 						unsafe
 						{
-							AecKeywordArray* This = GetImpObj();
-							NativeMethods.AecKeywordArray_SetAsDefault(This,index);
+							AecKeywordArray* impObj = GetImpObj();
+							NativeMethods.AecKeywordArray_SetAsDefault(impObj,index);
 						}
 					}
 
 
 					internal unsafe AecKeywordArray* GetImpObj()
 					{
-						AecKeywordArray* p = (AecKeywordArray *)this.UnmanagedObject.ToPointer();
-						return p;
+						return (AecKeywordArray*)this.UnmanagedObject.ToPointer();
 					}
 
 
@@ -135,18 +130,11 @@ namespace Autodesk
 							throw(new System.ArgumentOutOfRangeException("index"));
 						}
 
-						int i;
 						// Count is read from native code on every pass, so entries added or
 						// removed while copying change how many are copied.
-						if (0 < Count)
+						for (int i = 0; i < Count; i++)
 						{
-							i = 0;
-								while(true) {
-								array.SetValue(this.GetAt(i), i + index);
-								i++;
-								if (i >= Count)
-									break;
-							}
+							array.SetValue(this.GetAt(i), i + index);
 						}
 					}
 
@@ -196,9 +184,7 @@ namespace Autodesk
 					// System.Collections.IEnumerable.
 					protected internal virtual System.Collections.IEnumerator GetEnumerator()
 					{
-						KeywordCollectionEnumerator enumerator = 
-							(new KeywordCollectionEnumerator(this));
-						return enumerator;
+						return new KeywordCollectionEnumerator(this);
 					}
 
 					System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
@@ -244,7 +230,7 @@ internal class KeywordCollectionEnumerator : System.Collections.IEnumerator
 	{
 		get
 		{
-			return (object)this.Current;
+			return this.Current;
 		}
 	}
 

@@ -26,13 +26,12 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                NativeCharBuffer* local = (NativeCharBuffer*)NativeMethods.AecKeywordInfo_LocalKeyword_get(This);
-                                char* local1 = CharSetUtils.UnmanagedToCharArray(local);
+                                NativeCharBuffer* local = NativeMethods.AecKeywordInfo_LocalKeyword_get(GetImpObj());
+                                char* chars = CharSetUtils.UnmanagedToCharArray(local);
 
                                 // The string constructor reads up to the first null char, so the
                                 // native buffer must be null-terminated.
-                                return new string(local1);
+                                return new string(chars);
                             }
                         }
                     }
@@ -43,14 +42,13 @@ namespace Autodesk
                     {
                         get
                         {
-                        unsafe
-                        {
-                            AecKeywordInfo* This = GetImpObj();
-                            NativeCharBuffer* global = (NativeCharBuffer*)NativeMethods.AecKeywordInfo_GlobalKeyword_get(This);
-                            char* global1 = CharSetUtils.UnmanagedToCharArray(global);
+                            unsafe
+                            {
+                                NativeCharBuffer* global = NativeMethods.AecKeywordInfo_GlobalKeyword_get(GetImpObj());
+                                char* chars = CharSetUtils.UnmanagedToCharArray(global);
 
-                            return new string(global1);
-                        }
+                                return new string(chars);
+                            }
                         }
                     }
 
@@ -62,11 +60,10 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                NativeCharBuffer* option = (NativeCharBuffer*)NativeMethods.AecKeywordInfo_OptionString_get(This);
-                                char* option1 = CharSetUtils.UnmanagedToCharArray(option);
+                                NativeCharBuffer* option = NativeMethods.AecKeywordInfo_OptionString_get(GetImpObj());
+                                char* chars = CharSetUtils.UnmanagedToCharArray(option);
 
-                                return new string(option1);
+                                return new string(chars);
                             }
                         }
                     }
@@ -84,8 +81,7 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                NativeMethods.AecKeywordInfo_IsVisible_set(This, value ? 1 : 0);
+                                NativeMethods.AecKeywordInfo_IsVisible_set(GetImpObj(), value ? 1 : 0);
                             }
                         }
 
@@ -94,12 +90,7 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                int value = NativeMethods.AecKeywordInfo_IsVisible_get(This);
-                                
-                                Boolean managedValue = (value != 0);
-
-                                return managedValue;
+                                return NativeMethods.AecKeywordInfo_IsVisible_get(GetImpObj()) != 0;
                             }
                         }
                     }
@@ -113,8 +104,7 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                NativeMethods.AecKeywordInfo_IsEnabled_set(This, value ? 1 : 0);
+                                NativeMethods.AecKeywordInfo_IsEnabled_set(GetImpObj(), value ? 1 : 0);
                             }
                         }
 
@@ -123,12 +113,7 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                int value = NativeMethods.AecKeywordInfo_IsEnabled_get(This);
-
-                                Boolean managedValue = (value != 0);
-
-                                return managedValue;
+                                return NativeMethods.AecKeywordInfo_IsEnabled_get(GetImpObj()) != 0;
                             }
                         }
                     }
@@ -142,8 +127,7 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                NativeMethods.AecKeywordInfo_IsDefault_set(This, value ? 1 : 0);
+                                NativeMethods.AecKeywordInfo_IsDefault_set(GetImpObj(), value ? 1 : 0);
                             }
                         }
 
@@ -152,12 +136,7 @@ namespace Autodesk
                         {
                             unsafe
                             {
-                                AecKeywordInfo* This = GetImpObj();
-                                int value = NativeMethods.AecKeywordInfo_IsDefault_get(This);
-
-                                Boolean managedValue = (value != 0);
-
-                                return managedValue;
+                                return NativeMethods.AecKeywordInfo_IsDefault_get(GetImpObj()) != 0;
                             }
                         }
                     }
@@ -170,8 +149,7 @@ namespace Autodesk
                     /// </summary>
                     internal unsafe AecKeywordInfo* GetImpObj()
                     {
-                        AecKeywordInfo* p = (AecKeywordInfo *)this.UnmanagedObject.ToPointer();
-                        return p;
+                        return (AecKeywordInfo*)this.UnmanagedObject.ToPointer();
                     }
 
 
