@@ -12,8 +12,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 	{
 		internal unsafe AecUiPrBase* GetImpObj()
 		{
-			AecUiPrBase* p = (AecUiPrBase*)this.UnmanagedObject.ToPointer();
-			return p;
+			return (AecUiPrBase*)this.UnmanagedObject.ToPointer();
 		}
 
 		internal static PromptBase Create(IntPtr unmanagedPointer,

@@ -14,8 +14,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 	{
         internal unsafe AecCloningHelper* GetImpObj()
 		{
-			AecCloningHelper* p = (AecCloningHelper*)this.UnmanagedObject.ToPointer();
-			return p;
+			return (AecCloningHelper*)this.UnmanagedObject.ToPointer();
 		}
 
 		internal static CloningHelper Create(IntPtr unmanagedPointer,
@@ -41,53 +40,45 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             								       [MarshalAs(UnmanagedType.U1)] bool doIsATest)
 		{
 			AecCloningHelper* impObj = this.GetImpObj();
-			AcDb.Database sourceDatabase = sourceDb;
-			AcDbDatabase* sourceDb2;
-			if (sourceDatabase != null)
+			AcDbDatabase* nativeSourceDb;
+			if (sourceDb != null)
 			{
-				IntPtr unmanagedObject = sourceDatabase.UnmanagedObject;
-				sourceDb2 = (AcDbDatabase*)unmanagedObject.ToPointer();
+				nativeSourceDb = (AcDbDatabase*)sourceDb.UnmanagedObject.ToPointer();
 			}
 			else
 			{
-				sourceDb2 = (AcDbDatabase*)null;
+				nativeSourceDb = null;
 			}
-			AcDb.Database destinationDatabase = destinationDb;
-			AcDbDatabase* destinationDb2;
-			if (destinationDatabase != null)
+			AcDbDatabase* nativeDestinationDb;
+			if (destinationDb != null)
 			{
-				IntPtr unmanagedObject2 = destinationDatabase.UnmanagedObject;
-				destinationDb2 = (AcDbDatabase*)unmanagedObject2.ToPointer();
+				nativeDestinationDb = (AcDbDatabase*)destinationDb.UnmanagedObject.ToPointer();
 			}
 			else
 			{
-				destinationDb2 = (AcDbDatabase*)null;
+				nativeDestinationDb = null;
 			}
-			AcDb.ObjectIdCollection objectIdCollection = cloneIdSet;
-			AcDbObjectIdCollection* cloneIdSet2;
-			if (objectIdCollection != null)
+			AcDbObjectIdCollection* nativeCloneIdSet;
+			if (cloneIdSet != null)
 			{
-				IntPtr unmanagedObject3 = objectIdCollection.UnmanagedObject;
-				cloneIdSet2 = (AcDbObjectIdCollection*)unmanagedObject3.ToPointer();
+				nativeCloneIdSet = (AcDbObjectIdCollection*)cloneIdSet.UnmanagedObject.ToPointer();
 			}
 			else
 			{
-				cloneIdSet2 = (AcDbObjectIdCollection*)null;
+				nativeCloneIdSet = null;
 			}
-			AcRx.RXClass rXClass = rxClass;
-			AcRxClass* rxClass2;
-			if (rXClass != null)
+			AcRxClass* nativeRxClass;
+			if (rxClass != null)
 			{
-				IntPtr unmanagedObject4 = rXClass.UnmanagedObject;
-				rxClass2 = (AcRxClass*)unmanagedObject4.ToPointer();
+				nativeRxClass = (AcRxClass*)rxClass.UnmanagedObject.ToPointer();
 			}
 			else
 			{
-				rxClass2 = (AcRxClass*)null;
+				nativeRxClass = null;
 			}
 			// The native call reads the four pointers directly, so the managed wrappers must stay
 			// alive and undisposed until it returns.
-			AcRx.Interop.Check(NativeMethods.AecCloningHelper_Clone(impObj, sourceDb2, destinationDb2, cloneIdSet2, rxClass2, doIsATest));
+			AcRx.Interop.Check(NativeMethods.AecCloningHelper_Clone(impObj, nativeSourceDb, nativeDestinationDb, nativeCloneIdSet, nativeRxClass, doIsATest));
 		}
 
 		[System.ComponentModel.Category("CloningHelper")]
@@ -148,8 +139,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 			get
 			{
 				AecCloningHelper* impObj = this.GetImpObj();
-				global::Aec.DictRecordMergeBehavior type = NativeMethods.AecCloningHelper_MergeType_get(impObj);
-				return (DictionaryRecordMergeBehavior)type;
+				return (DictionaryRecordMergeBehavior)NativeMethods.AecCloningHelper_MergeType_get(impObj);
 			}
 			set
 			{
@@ -165,11 +155,11 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 		/// </summary>
 		protected override unsafe void DeleteUnmanagedObject()
 		{
-			AecCloningHelper* loc = this.GetImpObj();
-			if (loc != null)
+			AecCloningHelper* impObj = this.GetImpObj();
+			if (impObj != null)
 			{
-				NativeMethods.AecCloningHelper_Destroy(loc);
-				NativeMethods.Delete(loc);
+				NativeMethods.AecCloningHelper_Destroy(impObj);
+				NativeMethods.Delete(impObj);
 			}
 		}
 	}
