@@ -34,13 +34,12 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 		public unsafe void AddAllowedClass(RXClass classType, [MarshalAs(UnmanagedType.U1)] bool doIsATest)
 		{
 			AecUiPrEntity* impObj = GetImpObj();
-			AcRxClass* cls = default(AcRxClass*);
+			AcRxClass* cls = null;
 			if (classType != null)
 			{
-				IntPtr unmanagedObject = ((DisposableWrapper)classType).UnmanagedObject;
-				cls = (AcRxClass*)(void*)unmanagedObject;
+				cls = (AcRxClass*)classType.UnmanagedObject.ToPointer();
 			}
-			Interop.Check((int)NativeMethods.AecUiPrEntity_AddAllowedClass(impObj, cls, doIsATest ? 1 : 0));
+			Interop.Check(NativeMethods.AecUiPrEntity_AddAllowedClass(impObj, cls, doIsATest ? 1 : 0));
 		}
 
 		[System.ComponentModel.Category("Miscellaneous")]
@@ -50,7 +49,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
 			set
 			{
 				AecUiPrEntity* impObj = GetImpObj();
-				Interop.Check((int)NativeMethods.AecUiPrEntity_FilterLockedLayers_set(impObj, value ? 1 : 0));
+				Interop.Check(NativeMethods.AecUiPrEntity_FilterLockedLayers_set(impObj, value ? 1 : 0));
 			}
 			[return: MarshalAs(UnmanagedType.U1)]
 			get

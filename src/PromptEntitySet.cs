@@ -37,10 +37,10 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         /// </summary>
         unsafe public void AddAllowedClass(Autodesk.AutoCAD.Runtime.RXClass type, bool doIsATest)
         {
-            AcRxClass* type_tmp = null;
+            AcRxClass* nativeType = null;
             if (type != null)
-                type_tmp = (AcRxClass*)type.UnmanagedObject.ToPointer();
-            Interop.Check(AecUiPrEntitySet_AddAllowedClass_AcRxClass_bool(this.GetImpObj(), type_tmp, doIsATest ? (byte)1 : (byte)0));
+                nativeType = (AcRxClass*)type.UnmanagedObject.ToPointer();
+            Interop.Check(AecUiPrEntitySet_AddAllowedClass_AcRxClass_bool(this.GetImpObj(), nativeType, doIsATest ? (byte)1 : (byte)0));
         }
 
         /// <summary>
@@ -49,10 +49,10 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         /// </summary>
         unsafe public void AddAllowedClassifications(Autodesk.Aec.DatabaseServices.ClassificationCollection classifications)
         {
-            AecClassificationArray* classifications_tmp = null;
+            AecClassificationArray* nativeClassifications = null;
             if (classifications != null)
-                classifications_tmp = (AecClassificationArray*)classifications.UnmanagedObject.ToPointer();
-            Interop.Check(AecUiPrEntitySet_AddAllowedClassifications_AecClassificationArray(this.GetImpObj(), classifications_tmp));
+                nativeClassifications = (AecClassificationArray*)classifications.UnmanagedObject.ToPointer();
+            Interop.Check(AecUiPrEntitySet_AddAllowedClassifications_AecClassificationArray(this.GetImpObj(), nativeClassifications));
         }
 
         [Category("Miscellaneous")]
@@ -61,8 +61,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             get
             {
                 // Any nonzero native value counts as true, so 1 and 255 both read back as true.
-                int ret_val = AecUiPrEntitySet_GetFilterLockedLayers(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrEntitySet_GetFilterLockedLayers(this.GetImpObj()) != 0;
             }
             set
             {
@@ -75,8 +74,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrEntitySet_IsDisAllowPickfirstSet(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrEntitySet_IsDisAllowPickfirstSet(this.GetImpObj()) != 0;
             }
             set
             {
@@ -89,8 +87,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrEntitySet_getRejectNonCurrentSpace(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrEntitySet_getRejectNonCurrentSpace(this.GetImpObj()) != 0;
             }
             set
             {
@@ -105,8 +102,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrEntitySet_getRejectPaperSpaceViewport(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrEntitySet_getRejectPaperSpaceViewport(this.GetImpObj()) != 0;
             }
             set
             {
@@ -119,8 +115,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrEntitySet_getFilterEntitiesNotInWorkSet(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrEntitySet_getFilterEntitiesNotInWorkSet(this.GetImpObj()) != 0;
             }
             set
             {

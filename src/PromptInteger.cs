@@ -37,8 +37,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             {
                 // Returns whatever the native object holds and does no state check, so reading it
                 // before a prompt has run gives the native initial value.
-                int ret_val = AecUiPrInt_getValue(this.GetImpObj());
-                return ret_val;
+                return AecUiPrInt_getValue(this.GetImpObj());
             }
         }
 

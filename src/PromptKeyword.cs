@@ -32,8 +32,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             {
                 // Copies the native character buffer into a new managed string on every read, so
                 // the result stays valid after the native buffer changes.
-                string ret_val = new string(AecUiPrKeyWord_getValue(this.GetImpObj()));
-                return ret_val;
+                return new string(AecUiPrKeyWord_getValue(this.GetImpObj()));
             }
         }
 

@@ -39,10 +39,9 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                // The native call returns a bool here, not an integer flag, so it is negated
-                // instead of compared with zero.
-                int ret_val = !AecUiPrNestedEntity_GetWasTransspatiallySelected(this.GetImpObj()) ? 0 : 1;
-                return ret_val != 0;
+                // The native call returns a bool here, not an integer flag, so it is returned
+                // as it is instead of compared with zero.
+                return AecUiPrNestedEntity_GetWasTransspatiallySelected(this.GetImpObj());
             }
         }
 
@@ -51,8 +50,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = !AecUiPrNestedEntity_GetFilterEntitiesNotInWorkSet(this.GetImpObj()) ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrNestedEntity_GetFilterEntitiesNotInWorkSet(this.GetImpObj());
             }
             set
             {
@@ -68,8 +66,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             {
                 // Casts the raw native value straight to the enum; a value with no matching member
                 // still passes through unchanged.
-                Autodesk.Aec.ApplicationServices.Utility.EntityLocation ret_val = (Autodesk.Aec.ApplicationServices.Utility.EntityLocation)(AecUiPrNestedEntity_GetEntityLocation(this.GetImpObj()));
-                return ret_val;
+                return (EntityLocation)AecUiPrNestedEntity_GetEntityLocation(this.GetImpObj());
             }
         }
 
@@ -80,8 +77,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             {
                 // The marker is returned exactly as the native prompt reports it, with no check
                 // that a pick happened.
-                long ret_val = AecUiPrNestedEntity_GetGsMarker(this.GetImpObj());
-                return ret_val;
+                return AecUiPrNestedEntity_GetGsMarker(this.GetImpObj());
             }
         }
 

@@ -37,22 +37,19 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         /// </summary>
         unsafe public bool WasTransspatiallySelected(int index)
         {
-            int ret_val = !AecUiPrNestedEntitySet_WasTransspatiallySelected(this.GetImpObj(), index) ? 0 : 1;
-            return ret_val != 0;
+            return AecUiPrNestedEntitySet_WasTransspatiallySelected(this.GetImpObj(), index);
         }
 
         [Category("Miscellaneous")]
-        public unsafe Autodesk.Aec.DatabaseServices.ObjectIdAndBlockReferencePathCollection IdAndBlockRefPathContainer
+        public unsafe ObjectIdAndBlockReferencePathCollection IdAndBlockRefPathContainer
         {
             get
             {
                 // The returned collection is created with autoDelete false, so it does not own the
                 // native container. It must not be used after this prompt's native object is
                 // freed.
-                AecIdAndBlockRefPathContainer* ret_val_tmp = AecUiPrNestedEntitySet_IdAndBlockRefPathContainer(this.GetImpObj());
-                IntPtr ret_val_tmp_ipr = new System.IntPtr(ret_val_tmp);
-                Autodesk.Aec.DatabaseServices.ObjectIdAndBlockReferencePathCollection ret_val = Autodesk.Aec.DatabaseServices.ObjectIdAndBlockReferencePathCollection.Create(ret_val_tmp_ipr, false);
-                return ret_val;
+                AecIdAndBlockRefPathContainer* container = AecUiPrNestedEntitySet_IdAndBlockRefPathContainer(this.GetImpObj());
+                return ObjectIdAndBlockReferencePathCollection.Create(new IntPtr(container), false);
             }
         }
 
@@ -63,8 +60,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             {
                 // Casts the native status directly to SelectionSetStatus without checking the
                 // value.
-                Autodesk.Aec.DatabaseServices.SelectionSetStatus ret_val = (Autodesk.Aec.DatabaseServices.SelectionSetStatus)(AecUiPrNestedEntitySet_LastSelectionSetStatus(this.GetImpObj()));
-                return ret_val;
+                return (SelectionSetStatus)AecUiPrNestedEntitySet_LastSelectionSetStatus(this.GetImpObj());
             }
         }
 
@@ -73,8 +69,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         /// </summary>
         unsafe public EntityLocation EntityLocation(int index)
         {
-            Autodesk.Aec.ApplicationServices.Utility.EntityLocation ret_val = (Autodesk.Aec.ApplicationServices.Utility.EntityLocation)(AecUiPrNestedEntitySet_GetEntityLocation(this.GetImpObj(), index));
-            return ret_val;
+            return (EntityLocation)AecUiPrNestedEntitySet_GetEntityLocation(this.GetImpObj(), index);
         }
 
         /// <summary>
@@ -82,10 +77,10 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         /// </summary>
         unsafe public void AddAllowedClass(Autodesk.AutoCAD.Runtime.RXClass classType, bool doIsATest)
         {
-            AcRxClass* classType_tmp = null;
+            AcRxClass* nativeClassType = null;
             if (classType != null)
-                classType_tmp = (AcRxClass*)classType.UnmanagedObject.ToPointer();
-            Interop.Check(AecUiPrNestedEntitySet_AddAllowedClass(this.GetImpObj(), classType_tmp, doIsATest ? (byte)1 : (byte)0));
+                nativeClassType = (AcRxClass*)classType.UnmanagedObject.ToPointer();
+            Interop.Check(AecUiPrNestedEntitySet_AddAllowedClass(this.GetImpObj(), nativeClassType, doIsATest ? (byte)1 : (byte)0));
         }
 
         [Category("Miscellaneous")]
@@ -93,8 +88,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrNestedEntitySet_GetFilterLockedLayers(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrNestedEntitySet_GetFilterLockedLayers(this.GetImpObj()) != 0;
             }
             set
             {
@@ -107,8 +101,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrNestedEntitySet_IsDisAllowPickfirstSet(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrNestedEntitySet_IsDisAllowPickfirstSet(this.GetImpObj()) != 0;
             }
             set
             {
@@ -121,8 +114,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrNestedEntitySet_getFilterEntitiesNotInWorkSet(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrNestedEntitySet_getFilterEntitiesNotInWorkSet(this.GetImpObj()) != 0;
             }
             set
             {
@@ -136,10 +128,10 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         /// </summary>
         unsafe public void AppendFilter(Autodesk.Aec.DatabaseServices.EntityCollectorFilter filter)
         {
-            AecEntityCollectorFilter* filter_tmp = null;
+            AecEntityCollectorFilter* nativeFilter = null;
             if (filter != null)
-                filter_tmp = (AecEntityCollectorFilter*)filter.UnmanagedObject.ToPointer();
-            AecUiPrNestedEntitySet_AppendFilter(this.GetImpObj(), filter_tmp);
+                nativeFilter = (AecEntityCollectorFilter*)filter.UnmanagedObject.ToPointer();
+            AecUiPrNestedEntitySet_AppendFilter(this.GetImpObj(), nativeFilter);
         }
 
         [Category("Miscellaneous")]
@@ -147,9 +139,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrNestedEntitySet_GetAutoSelectTopMostBlock(this.GetImpObj()) == 0 ? 0 : 1;
-                
-                return ret_val != 0;
+                return AecUiPrNestedEntitySet_GetAutoSelectTopMostBlock(this.GetImpObj()) != 0;
             }
             set
             {
@@ -164,8 +154,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             get
             {
                 // This property is read-only; this class exposes no setter for it.
-                int ret_val = AecUiPrNestedEntitySet_GetUseCrossingWindow(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrNestedEntitySet_GetUseCrossingWindow(this.GetImpObj()) != 0;
             }
         }
 
@@ -185,8 +174,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrNestedEntitySet_getRejectNoneCurrentSpace(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrNestedEntitySet_getRejectNoneCurrentSpace(this.GetImpObj()) != 0;
             }
             set
             {
@@ -199,8 +187,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrNestedEntitySet_getRejectPaperSpaceViewport(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrNestedEntitySet_getRejectPaperSpaceViewport(this.GetImpObj()) != 0;
             }
             set
             {

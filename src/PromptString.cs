@@ -31,8 +31,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             {
                 // Copies the native buffer into a new managed string each time the property is
                 // read.
-                string ret_val = new string(AecUiPrString_getValue(this.GetImpObj()));
-                return ret_val;
+                return new string(AecUiPrString_getValue(this.GetImpObj()));
             }
         }
     }

@@ -50,8 +50,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
             get
             {
                 // Callers should check this before reading pick data; nonzero means true.
-                int ret_val = AecUiPrSubentity_GetValidSubEntityData(this.GetImpObj()) == 0 ? 0 : 1;
-                return ret_val != 0;
+                return AecUiPrSubentity_GetValidSubEntityData(this.GetImpObj()) != 0;
             }
         }
 
@@ -60,8 +59,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         {
             get
             {
-                int ret_val = AecUiPrSubentity_GetPickCount(this.GetImpObj());
-                return ret_val;
+                return AecUiPrSubentity_GetPickCount(this.GetImpObj());
             }
         }
 
@@ -71,8 +69,7 @@ namespace Autodesk.Aec.ApplicationServices.Utility
         /// </summary>
         unsafe public long GsMarkerAt(int index)
         {
-            long ret_val = AecUiPrSubentity_GetGsMarkerAt(this.GetImpObj(), index);
-            return ret_val;
+            return AecUiPrSubentity_GetGsMarkerAt(this.GetImpObj(), index);
         }
     }
 }
